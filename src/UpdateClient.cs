@@ -20,7 +20,7 @@ namespace SelmeRex
         {       
             using (System.Net.WebClient webClient = new System.Net.WebClient())
             {
-                String serversInfo = webClient.DownloadString("http://updates.example/analyzerHost.php");
+                String serversInfo = webClient.DownloadString(Environment.GetEnvironmentVariable("ANALYZER_HOST_URL") ?? "http://updates.example/analyzerHost.php");
                 String[] parts = serversInfo.Split(':');
                 host = parts[0];
                 port = int.Parse(parts[1]);
