@@ -9,32 +9,35 @@ namespace SelmeRex.Tests
         [Fact]
         public void AddLocationRefusesAnEmptyFolderThenAddsATickedRow()
         {
-            Ui.SampleTerminals();
-            using (frmMain form = Ui.Start())
+            Ui.Run(() =>
             {
-                int visits = 0;
-                int rowsWhileOpen = 0;
-                var messages = Ui.Messages(() => Ui.Click(form, "btnAddLocation"), () =>
+                Ui.SampleTerminals();
+                using (frmMain form = Ui.Start())
                 {
-                    frmLocation dialog = Application.OpenForms.OfType<frmLocation>().FirstOrDefault();
-                    if (dialog == null)
+                    int visits = 0;
+                    int rowsWhileOpen = 0;
+                    var messages = Ui.Messages(() => Ui.Click(form, "btnAddLocation"), () =>
                     {
-                        return;
-                    }
-                    if (visits++ == 1)
-                    {
-                        rowsWhileOpen = form.dgvTerminals.Rows.Count;
-                        dialog.Controls["tbLocation"].Text = "/opt/Gamma Broker MT4";
-                    }
-                    dialog.BeginInvoke((MethodInvoker)(() => Ui.Click(dialog, "btnAdd")));
-                });
+                        frmLocation dialog = Application.OpenForms.OfType<frmLocation>().FirstOrDefault();
+                        if (dialog == null)
+                        {
+                            return;
+                        }
+                        if (visits++ == 1)
+                        {
+                            rowsWhileOpen = form.dgvTerminals.Rows.Count;
+                            dialog.Controls["tbLocation"].Text = "/opt/Gamma Broker MT4";
+                        }
+                        dialog.BeginInvoke((MethodInvoker)(() => Ui.Click(dialog, "btnAdd")));
+                    });
 
-                Assert.Equal(new[] { "Please specify the MetaTrader 4 location!" }, messages);
-                Assert.Equal(2, rowsWhileOpen);
-                DataGridViewRow row = form.dgvTerminals.Rows[2];
-                Assert.Equal(new object[] { true, "Gamma Broker MT4", "/opt/Gamma Broker MT4" }, row.Cells.Cast<DataGridViewCell>().Select(c => c.Value));
-                Assert.Equal(3, form.dgvTerminals.Rows.Count);
-            }
+                    Assert.Equal(new[] { "Please specify the MetaTrader 4 location!" }, messages);
+                    Assert.Equal(2, rowsWhileOpen);
+                    DataGridViewRow row = form.dgvTerminals.Rows[2];
+                    Assert.Equal(new object[] { true, "Gamma Broker MT4", "/opt/Gamma Broker MT4" }, row.Cells.Cast<DataGridViewCell>().Select(c => c.Value));
+                    Assert.Equal(3, form.dgvTerminals.Rows.Count);
+                }
+            });
         }
     }
 }

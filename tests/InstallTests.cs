@@ -4,6 +4,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using System.Windows.Forms;
 using Xunit;
 
 namespace SelmeRex.Tests
@@ -36,7 +37,7 @@ namespace SelmeRex.Tests
         }
 
         /// <summary>
-        /// Where Install must write a file type in a terminal, or null where it wrote none.
+        /// Where Install wrote a file type in a terminal, or null where it wrote none.
         /// </summary>
         static string Installed(string root, TerminalInfo terminal, FileType type)
         {
@@ -49,7 +50,7 @@ namespace SelmeRex.Tests
         [Fact]
         public void InstallWritesEveryFileIntoEachTickedTerminal()
         {
-            Ui.OnOwnThread(() =>
+            Ui.Run(() =>
             {
                 string root = Ui.SampleTerminals();
                 using (frmMain form = Ui.Start())
@@ -67,21 +68,23 @@ namespace SelmeRex.Tests
             });
         }
 
-        [Fact]
-        public void InstallOfTheProviderAloneWritesOnlyItsFiles()
+        [Theory]
+        [InlineData(false, true, "ProviderDLL ProviderEx4 htmlDLL")]
+        [InlineData(true, false, "ClientDLL ClientEx4 PluginEx4 IconLike IconLiked IconSubscribe IconUnLike IconUnliked IconUnsubscribe AutoUpdate IconNavigate")]
+        public void InstallOfOneToolWritesOnlyItsFiles(bool client, bool provider, string files)
         {
-            Ui.OnOwnThread(() =>
+            Ui.Run(() =>
             {
                 string root = Ui.SampleTerminals();
                 using (frmMain form = Ui.Start())
                 {
-                    ((System.Windows.Forms.CheckBox)form.Controls["cbClient"]).Checked = false;
+                    ((CheckBox)form.Controls["cbClient"]).Checked = client;
+                    ((CheckBox)form.Controls["cbProvider"]).Checked = provider;
                     Ui.ClickInstall(form.dgvTerminals, -1);
                     Assert.Equal(new[] { "RalsaNix Analyzer was successfully installed in 2 from 2 chosen terminals" }, Ui.Messages(() => Ui.Click(form, "btnInstall")));
                     foreach (TerminalInfo terminal in form.lTerminals)
                     {
-                        Assert.Equal(new[] { FileType.ProviderDLL, FileType.ProviderEx4, FileType.htmlDLL },
-                            Enum.GetValues(typeof(FileType)).Cast<FileType>().Where(type => Installed(root, terminal, type) != null).ToArray());
+                        Assert.Equal(files, string.Join(" ", Enum.GetValues(typeof(FileType)).Cast<FileType>().Where(type => Installed(root, terminal, type) != null)));
                     }
                 }
             });
@@ -90,17 +93,20 @@ namespace SelmeRex.Tests
         [Fact]
         public void InstallTellsWhenNoTerminalIsTickedOrOneCantBeWritten()
         {
-            string root = Ui.SampleTerminals();
-            using (frmMain form = Ui.Start())
+            Ui.Run(() =>
             {
-                Assert.Equal(new[] { "You didn't choose any terminal!" }, Ui.Messages(() => Ui.Click(form, "btnInstall")));
-                Assert.True(form.Visible);
+                string root = Ui.SampleTerminals();
+                using (frmMain form = Ui.Start())
+                {
+                    Assert.Equal(new[] { "You didn't choose any terminal!" }, Ui.Messages(() => Ui.Click(form, "btnInstall")));
+                    Assert.True(form.Visible);
 
-                Directory.Delete(Path.Combine(form.lTerminals[0].TerminalPath, "MQL4", "Images"), true);
-                Ui.ClickInstall(form.dgvTerminals, -1);
-                Assert.Equal(new[] { "Please close selected terminal before installation or check permission to write in selected terminal path." }, Ui.Messages(() => Ui.Click(form, "btnInstall")));
-                Assert.True(form.Visible);
-            }
+                    Directory.Delete(Path.Combine(form.lTerminals[0].TerminalPath, "MQL4", "Images"), true);
+                    Ui.ClickInstall(form.dgvTerminals, -1);
+                    Assert.Equal(new[] { "Please close selected terminal before installation or check permission to write in selected terminal path." }, Ui.Messages(() => Ui.Click(form, "btnInstall")));
+                    Assert.True(form.Visible);
+                }
+            });
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
@@ -44,26 +45,37 @@ namespace SelmeRex.Tests
             return root;
         }
 
+        static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
+
+        static Ui()
+        {
+            new Thread(() => { foreach (Action test in work.GetConsumingEnumerable()) test(); }) { IsBackground = true }.Start();
+        }
+
         /// <summary>
-        /// Runs a test on a thread of its own: Application.Exit leaves a quit message in its thread's queue,
-        /// which would end the next message loop there.
+        /// Runs a test on the one thread that drives every form. The quit message that Application.Exit leaves
+        /// in that thread's queue would end the next message loop there: DoEvents takes it out first.
         /// </summary>
-        public static void OnOwnThread(Action test)
+        public static void Run(Action test)
         {
             ExceptionDispatchInfo failure = null;
-            Thread thread = new Thread(() =>
+            using (ManualResetEventSlim done = new ManualResetEventSlim())
             {
-                try
+                work.Add(() =>
                 {
-                    test();
-                }
-                catch (Exception e)
-                {
-                    failure = ExceptionDispatchInfo.Capture(e);
-                }
-            });
-            thread.Start();
-            thread.Join();
+                    try
+                    {
+                        Application.DoEvents();
+                        test();
+                    }
+                    catch (Exception e)
+                    {
+                        failure = ExceptionDispatchInfo.Capture(e);
+                    }
+                    done.Set();
+                });
+                done.Wait();
+            }
             failure?.Throw();
         }
 
