@@ -19,19 +19,20 @@ namespace UpdateServer
             string folder = args[1];
             TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
             new Thread(() => { while (true) Serve(listener.AcceptTcpClient(), folder); }) { IsBackground = true }.Start();
 
             HttpListener http = new HttpListener();
             http.Prefixes.Add("http://127.0.0.1:" + args[0] + "/");
             http.Start();
-            Console.WriteLine("Update server stand-in on http port " + args[0] + ", tcp port " + ((IPEndPoint)listener.LocalEndpoint).Port);
+            Console.WriteLine("Update server stand-in on http port " + args[0] + ", tcp port " + port);
             while (true)
             {
                 HttpListenerContext context = http.GetContext();
                 byte[] answer = new byte[0];
                 if (context.Request.Url.AbsolutePath == "/analyzerHost.php")
                 {
-                    answer = Encoding.ASCII.GetBytes("127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port);
+                    answer = Encoding.ASCII.GetBytes("127.0.0.1:" + port);
                 }
                 else
                 {
