@@ -87,7 +87,7 @@ namespace SelmeRex
 				    while (typeIndex < Enum.GetNames(typeof(FileType)).Length)
 				    {
 					    FileType fileType = (FileType)Enum.Parse(typeof(FileType), typeIndex.ToString());
-					    bool skipForClient = !this.cbClient.Checked && !(fileType == FileType.ProviderDLL || fileType == FileType.ProviderEx4 || fileType == FileType.htmlDLL);
+					    bool skipForClient = !this.cbClient.Checked && !(fileType == FileType.ProviderDLL || fileType == FileType.ProviderEx4 || fileType == FileType.htmlDLL || fileType == FileType.mshtmlDLL);
 					    bool skipForProvider = !this.cbProvider.Checked && (fileType == FileType.ProviderDLL || fileType == FileType.ProviderEx4 || fileType == FileType.htmlDLL || fileType == FileType.mshtmlDLL);
 					    if (!skipForClient && !skipForProvider)
 					    {

@@ -69,7 +69,7 @@ namespace SelmeRex.Tests
         }
 
         [Theory]
-        [InlineData(false, true, "ProviderDLL ProviderEx4 htmlDLL")]
+        [InlineData(false, true, "ProviderDLL ProviderEx4 htmlDLL mshtmlDLL")]
         [InlineData(true, false, "ClientDLL ClientEx4 PluginEx4 IconLike IconLiked IconSubscribe IconUnLike IconUnliked IconUnsubscribe AutoUpdate IconNavigate")]
         public void InstallOfOneToolWritesOnlyItsFiles(bool client, bool provider, string files)
         {
