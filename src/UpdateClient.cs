@@ -35,10 +35,11 @@ namespace SelmeRex
             NetworkStream networkStream;
             StreamReader sr;
             StreamWriter sw;
+            TcpClient tcpClient;
             try
             {
                 Console.WriteLine("Connecting to Master on (" + host + ", port:" + port + ")");
-                TcpClient tcpClient = new TcpClient(host, port);
+                tcpClient = new TcpClient(host, port);
 
                 networkStream = tcpClient.GetStream();
                 sr = new StreamReader(networkStream);
@@ -54,8 +55,7 @@ namespace SelmeRex
             catch(Exception e)
             {
                 Console.WriteLine(e.Message);
-                MessageBox.Show(e.ToString());
-                return new byte[1];
+                throw;
             }
           
             try
@@ -73,11 +73,11 @@ namespace SelmeRex
                     return data;
                 }
             }
-            catch (Exception e)
+            finally
             {
-                MessageBox.Show(e.ToString());
+                tcpClient.Close();
             }
-            return new byte[1];
+            throw new InvalidDataException("Unexpected reply from the update server");
         }
         #endregion
     }

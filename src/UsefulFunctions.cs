@@ -22,7 +22,16 @@ namespace SelmeRex
             int bufferSize = 1024;
             int bytesRead = 0;
             byte[] buffer = new byte[4];
-            int receivedBytes = s.Read(buffer, 0, 4);
+            int receivedBytes = 0;
+            while (receivedBytes < 4)
+            {
+                int headerBytes = s.Read(buffer, receivedBytes, 4 - receivedBytes);
+                if (headerBytes <= 0)
+                {
+                    throw new InvalidDataException("The update server closed the connection before the file size");
+                }
+                receivedBytes += headerBytes;
+            }
             int fileSize = BitConverter.ToInt32(buffer, 0);
 
             int leftBytesToRead = fileSize;
@@ -33,7 +42,7 @@ namespace SelmeRex
                 receivedBytes = s.Read(dataByte, bytesRead, len);
                 if (receivedBytes <= 0)
                 {
-                    break;
+                    throw new InvalidDataException("The update server closed the connection after " + bytesRead + " of " + fileSize + " bytes");
                 }
                 bytesRead += receivedBytes;
                 leftBytesToRead -= receivedBytes;

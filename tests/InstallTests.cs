@@ -90,6 +90,68 @@ namespace SelmeRex.Tests
             });
         }
 
+        /// <summary>
+        /// An update server that refuses the connection (no reply), answers out of turn, or ends a file early.
+        /// </summary>
+        [Theory]
+        [InlineData(null, "System.Net.Sockets.SocketException")]
+        [InlineData("Busy", "System.IO.InvalidDataException: Unexpected reply")]
+        [InlineData("SpecifyFunction", "System.IO.InvalidDataException: The update server closed the connection after 3 of 10 bytes")]
+        public void InstallStopsAndWritesNothingWhenTheUpdateServerFails(string reply, string message)
+        {
+            TcpListener server = new TcpListener(IPAddress.Loopback, 0);
+            server.Start();
+            string host = Path.GetTempFileName();
+            File.WriteAllText(host, "127.0.0.1:" + ((IPEndPoint)server.LocalEndpoint).Port);
+            if (reply == null)
+            {
+                server.Stop();
+            }
+            else
+            {
+                new Thread(() =>
+                {
+                    while (true)
+                    {
+                        using (TcpClient client = server.AcceptTcpClient())
+                        {
+                            StreamReader reader = new StreamReader(client.GetStream());
+                            StreamWriter writer = new StreamWriter(client.GetStream()) { AutoFlush = true };
+                            writer.Write("nick\n");
+                            reader.ReadLine();
+                            writer.Write(reply + "\n");
+                            if (reply == "SpecifyFunction")
+                            {
+                                reader.ReadLine();
+                                client.GetStream().Write(BitConverter.GetBytes(10).Concat(new byte[3]).ToArray(), 0, 7);
+                            }
+                        }
+                    }
+                }) { IsBackground = true }.Start();
+            }
+            string url = Environment.GetEnvironmentVariable("ANALYZER_HOST_URL");
+            Environment.SetEnvironmentVariable("ANALYZER_HOST_URL", new Uri(host).AbsoluteUri);
+            try
+            {
+                Ui.Run(() =>
+                {
+                    Ui.SampleTerminals();
+                    using (frmMain form = Ui.Start())
+                    {
+                        Ui.ClickInstall(form.dgvTerminals, -1);
+                        Assert.StartsWith(message, Assert.Single(Ui.Messages(() => Ui.Click(form, "btnInstall"))));
+                        Assert.True(form.Visible);
+                        Assert.Empty(Directory.GetFiles(form.lTerminals[0].TerminalPath, "*.dll", SearchOption.AllDirectories));
+                    }
+                });
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("ANALYZER_HOST_URL", url);
+                server.Stop();
+            }
+        }
+
         [Fact]
         public void InstallTellsWhenNoTerminalIsTickedOrOneCantBeWritten()
         {
