@@ -115,15 +115,16 @@ namespace SelmeRex.Tests
                     {
                         using (TcpClient client = server.AcceptTcpClient())
                         {
-                            StreamReader reader = new StreamReader(client.GetStream());
-                            StreamWriter writer = new StreamWriter(client.GetStream()) { AutoFlush = true };
-                            writer.Write("nick\n");
+                            NetworkStream stream = client.GetStream();
+                            StreamReader reader = new StreamReader(stream);
+                            StreamWriter writer = new StreamWriter(stream) { AutoFlush = true };
+                            writer.WriteLine("nick");
                             reader.ReadLine();
-                            writer.Write(reply + "\n");
+                            writer.WriteLine(reply);
                             if (reply == "SpecifyFunction")
                             {
                                 reader.ReadLine();
-                                client.GetStream().Write(BitConverter.GetBytes(10).Concat(new byte[3]).ToArray(), 0, 7);
+                                stream.Write(BitConverter.GetBytes(10).Concat(new byte[3]).ToArray(), 0, 7);
                             }
                         }
                     }
@@ -149,6 +150,7 @@ namespace SelmeRex.Tests
             {
                 Environment.SetEnvironmentVariable("ANALYZER_HOST_URL", url);
                 server.Stop();
+                File.Delete(host);
             }
         }
 
