@@ -86,7 +86,7 @@ namespace SelmeRex
 				    int typeIndex = 0;
 				    while (typeIndex < Enum.GetNames(typeof(FileType)).Length)
 				    {
-					    FileType fileType = (FileType)Enum.Parse(typeof(FileType), typeIndex.ToString());
+					    FileType fileType = (FileType)typeIndex;
 					    bool skipForClient = !this.cbClient.Checked && !(fileType == FileType.ProviderDLL || fileType == FileType.ProviderEx4 || fileType == FileType.htmlDLL || fileType == FileType.mshtmlDLL);
 					    bool skipForProvider = !this.cbProvider.Checked && (fileType == FileType.ProviderDLL || fileType == FileType.ProviderEx4 || fileType == FileType.htmlDLL || fileType == FileType.mshtmlDLL);
 					    if (!skipForClient && !skipForProvider)
@@ -106,7 +106,7 @@ namespace SelmeRex
 				    {
 					    if (chosenCount == 0)
 					    {
-						    base.Visible = false;
+						    this.Visible = false;
 					    }
 					    chosenCount++;
 					    if (!Directory.Exists(terminal.TerminalPath + "\\MQL4\\Libraries"))
@@ -159,14 +159,7 @@ namespace SelmeRex
 			    this.pbProgress.Value = 0;
 			    if (chosenCount > 0)
 			    {
-				    MessageBox.Show(string.Concat(new object[]
-				    {
-					    "RalsaNix Analyzer was successfully installed in ", 
-					    installedCount, 
-					    " from ", 
-					    chosenCount, 
-					    " chosen terminals"
-				    }));
+				    MessageBox.Show("RalsaNix Analyzer was successfully installed in " + installedCount + " from " + chosenCount + " chosen terminals");
 				    Application.Exit();
 			    }
 			    else
