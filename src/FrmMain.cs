@@ -185,9 +185,9 @@ namespace SelmeRex
 		{
 			this.dgvTerminals.DataSource = null;
 			this.dgvTerminals.DataSource = this.lTerminals;
-			this.dgvTerminals.Columns[this.dgvTerminals.Columns["Install"].Index].AutoSizeMode = DataGridViewAutoSizeColumnMode.ColumnHeader;
-			this.dgvTerminals.Columns[this.dgvTerminals.Columns["BrokerName"].Index].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
-			this.dgvTerminals.Columns[this.dgvTerminals.Columns["TerminalPath"].Index].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+			this.dgvTerminals.Columns["Install"].AutoSizeMode = DataGridViewAutoSizeColumnMode.ColumnHeader;
+			this.dgvTerminals.Columns["BrokerName"].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
+			this.dgvTerminals.Columns["TerminalPath"].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
 			this.dgvTerminals.Refresh();
 		}
 
