@@ -79,7 +79,7 @@ namespace SelmeRex
 				    Application.Exit();
 				    return;
 			    }
-			    Dictionary<FileType, byte[]> dictionary = new Dictionary<FileType, byte[]>();
+			    Dictionary<FileType, byte[]> files = new Dictionary<FileType, byte[]>();
 			    if (this.lTerminals.Count > 0 && (this.cbClient.Checked || this.cbProvider.Checked))
 			    {
 				    UpdateClient updateClient = new UpdateClient();
@@ -91,8 +91,7 @@ namespace SelmeRex
 					    bool skipForProvider = !this.cbProvider.Checked && (fileType == FileType.ProviderDLL || fileType == FileType.ProviderEx4 || fileType == FileType.htmlDLL || fileType == FileType.mshtmlDLL);
 					    if (!skipForClient && !skipForProvider)
 					    {
-						    byte[] currentFile = updateClient.getCurrentFile(fileType);
-						    dictionary.Add(fileType, currentFile);
+						    files.Add(fileType, updateClient.getCurrentFile(fileType));
 						    this.pbProgress.Value = Math.Min(Convert.ToInt32(100d * (typeIndex + 1) / Enum.GetNames(typeof(FileType)).Length), 100);
 					    }
 					    typeIndex++;
@@ -125,7 +124,7 @@ namespace SelmeRex
 					    {
 						    Directory.CreateDirectory(terminal.TerminalPath + "\\MQL4\\Files");
 					    }
-					    foreach (KeyValuePair<FileType, byte[]> file in dictionary)
+					    foreach (KeyValuePair<FileType, byte[]> file in files)
 					    {
 						    string filePath = terminal.TerminalPath + "\\MQL4\\" + FileTypeProperties.fileTypeDirectory(file.Key) + "\\" + UsefulFunctions.GetEnumDescription(file.Key);
 						    if (file.Key == FileType.mshtmlDLL)
