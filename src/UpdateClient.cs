@@ -1,7 +1,6 @@
 using System;
 using System.Net.Sockets;
 using System.IO;
-using System.Windows.Forms;
 
 namespace SelmeRex
 {
@@ -69,8 +68,7 @@ namespace SelmeRex
                 if (str.Equals("SpecifyFunction"))
                 {
                     sw.WriteLine("AutoUpdate;" + fileType.ToString());
-                    byte[] data = UsefulFunctions.getFile(networkStream);
-                    return data;
+                    return UsefulFunctions.getFile(networkStream);
                 }
             }
             finally
