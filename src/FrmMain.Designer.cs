@@ -17,9 +17,6 @@ namespace SelmeRex
         private System.Windows.Forms.CheckBox cbClient;
         private System.Windows.Forms.Label lSelectTools;
 
-        #region Wind
-
-
         private System.ComponentModel.IContainer components = null;
 
         /// <summary>
@@ -252,7 +249,6 @@ namespace SelmeRex
             this.ResumeLayout(false);
             this.PerformLayout();
         }
-        #endregion
         #endregion
     }
 }
