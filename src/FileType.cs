@@ -8,7 +8,7 @@ namespace SelmeRex
     /// </summary>
     public enum FileType
     {
-        [DescriptionAttribute("RalsaNixAnalyzer_Client.dll")]
+        [Description("RalsaNixAnalyzer_Client.dll")]
         ClientDLL,
         [Description("RalsaNixAnalyzer_Client.ex4")]
         ClientEx4,
