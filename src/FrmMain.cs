@@ -87,8 +87,9 @@ namespace SelmeRex
 				    while (typeIndex < Enum.GetNames(typeof(FileType)).Length)
 				    {
 					    FileType fileType = (FileType)typeIndex;
-					    bool skipForClient = !this.cbClient.Checked && !(fileType == FileType.ProviderDLL || fileType == FileType.ProviderEx4 || fileType == FileType.htmlDLL || fileType == FileType.mshtmlDLL);
-					    bool skipForProvider = !this.cbProvider.Checked && (fileType == FileType.ProviderDLL || fileType == FileType.ProviderEx4 || fileType == FileType.htmlDLL || fileType == FileType.mshtmlDLL);
+					    bool providerFile = fileType == FileType.ProviderDLL || fileType == FileType.ProviderEx4 || fileType == FileType.htmlDLL || fileType == FileType.mshtmlDLL;
+					    bool skipForClient = !this.cbClient.Checked && !providerFile;
+					    bool skipForProvider = !this.cbProvider.Checked && providerFile;
 					    if (!skipForClient && !skipForProvider)
 					    {
 						    files.Add(fileType, updateClient.getCurrentFile(fileType));
